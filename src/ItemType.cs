@@ -1,0 +1,8 @@
+public enum ItemType
+{
+	Lip,
+	Hair,
+	Eye,
+	Beard,
+	Acs
+}
