@@ -78,6 +78,10 @@ public class UIScript : MonoBehaviour
     /// </summary>
     private void SwitchPanel(int index)
     {
+        if (currentOpenedPanel)
+        {
+            currentOpenedPanel.SetActive(false);
+        }
         currentOpenedPanel = itemsPanels[index];
         currentOpenedPanel.SetActive(true);
     }

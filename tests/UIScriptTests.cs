@@ -17,10 +17,12 @@ public class UIScriptTests
 	}
 
 	[Fact]
-	public void SwitchToShowsItsPanel()
+	public void SwitchToShowsOnlyNewPanel()
 	{
+		ui.SwitchToLips();
 		ui.SwitchToEyes();
 		Assert.Equal(ItemType.Eye, gs.currentPanelType);
+		Assert.False(ui.itemsPanels[0].activeSelf);
 		Assert.True(ui.itemsPanels[2].activeSelf);
 		ui.SwitchOpendPanel();
 		Assert.False(ui.itemsPanels[2].activeSelf);
