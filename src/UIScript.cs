@@ -111,6 +111,7 @@ public class UIScript : MonoBehaviour
 
         captureButton.GetComponent<UI2DSprite>().sprite2D = captureDefaultSprite;
         saveButton.SetActive(false);
+        lastSaveButtonState = false;
         // Unity's object check also treats a destroyed panel as absent.
         if (currentOpenedPanel)
         {
@@ -143,7 +144,7 @@ public class UIScript : MonoBehaviour
             }
         }
         // Applied after the loops, so the save button keeps the state last recorded by
-        // SwitchCaptureSprite even if it is among the switchable elements.
+        // SwitchCaptureSprite or ResetUI even if it is among the switchable elements.
         saveButton.SetActive(lastSaveButtonState);
     }
 

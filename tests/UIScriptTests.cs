@@ -50,6 +50,9 @@ public class UIScriptTests
 		Assert.Equal("capture", ui.captureButton.GetComponent<UI2DSprite>().sprite2D.name);
 		Assert.False(ui.saveButton.activeSelf);
 		Assert.False(ui.itemsPanels[1].activeSelf);
+		gs.canCapture = true;
+		ui.SwitchUIObjects();
+		Assert.False(ui.saveButton.activeSelf);
 	}
 
 	[Fact]
